@@ -36,11 +36,11 @@ namespace WindowsFormsApplication29
                 reportRuntime.Parameters[(string)ReportParam["ParameterName"]].CurrentValue = ReportParam["ParameterValue"];
             }
 
-            reportPreview1.LocateDataSource += new LocateDataSourceEventHandler(reportRuntime_LocateDataSource);
+            reportPreview1.LocateDataSource += new LocateDataSourceEventHandler(reportPreview1_LocateDataSource);
             reportPreview1.OpenReport(reportRuntime, rptFile.Name);  //it opens the runtime
         }
 
-        void reportRuntime_LocateDataSource(object sender, LocateDataSourceEventArgs args)
+        void reportPreview1_LocateDataSource(object sender, LocateDataSourceEventArgs args)
         {
             object resultados = null;
             
